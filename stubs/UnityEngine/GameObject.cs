@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (not Unity): objects, components and the scripts' base classes.
+// Stand-in for the Unity engine (not Unity): objects, components, the scripts' base class, time, input, the cursor and scene loading.
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
