@@ -45,8 +45,8 @@ public static class Pokretac
         {
             case "click" when rijeci.Length == 2 && Klikni(rijeci[1]):
                 break;
-            case "slide" when rijeci.Length == 3 && broj && objekt?.GetComponent<Slider>() != null:
-                objekt.GetComponent<Slider>().value = vrijednost;
+            case "slide" when rijeci.Length == 3 && broj && objekt?.GetComponent<Slider>() is Slider slider:
+                slider.value = vrijednost;
                 break;
             case "look" when rijeci.Length == 3 && broj && objekt != null && igrac != null:
                 // The player stands that far before the object's front face, facing it along +z.
