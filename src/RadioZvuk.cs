@@ -28,6 +28,7 @@ public class RadioZvuk : MonoBehaviour
         {
 
             Tekst.GetComponent<TextMeshProUGUI>().text = "Turn on";
+            Tipka.GetComponent<TextMeshProUGUI>().text = "[ E ]";
             Tipka.SetActive(true);
             Tekst.SetActive(true);
             if (Input.GetButtonDown("Action"))
@@ -41,7 +42,7 @@ public class RadioZvuk : MonoBehaviour
         {
 
             Tekst.GetComponent<TextMeshProUGUI>().text = "Turn off";
-            // The key hint changes to C for turning off; OnMouseExit puts back "[ E ]".
+            // The key hint changes to C for turning off; turning on and OnMouseExit put back "[ E ]".
             Tipka.GetComponent<TextMeshProUGUI>().text = "[ C ]";
             Tipka.SetActive(true);
             Tekst.SetActive(true);
