@@ -21,9 +21,8 @@ public class RadioZvuk : MonoBehaviour
     }
     private void OnMouseOver()
     {
-        // Only one of the two branches can match per frame: turning on sets Svira, and the
-        // turn-off branch then checks "Close" rather than "Action", so one press cannot toggle
-        // twice.
+        // Turning on sets Svira, so the turn-off branch runs in the same frame, but it checks
+        // "Close" rather than "Action", so one press cannot toggle twice.
         if (Udaljenost <= 2f && Svira == false)
         {
 
